@@ -27,7 +27,7 @@ namespace WEB
             }
         }
 
-        public static bool DownloadFile(string remoteUri, string localPathFileName, DateTime? lastModified)
+        public static bool DownloadFile(string remoteUri, string localPathFileName, DateTime? lastModified = null)
         {
             var wc = new WebClient();
 

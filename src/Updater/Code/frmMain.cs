@@ -1,5 +1,3 @@
-using CrossThread;
-
 using System;
 using System.ComponentModel;
 using System.Drawing;
