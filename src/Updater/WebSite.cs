@@ -13,17 +13,17 @@ namespace WEB
             var webaddress = $@"{Program.RemoteRoot()}/{solutionName}.json";
 
             var webClient = new WebClient();
-            var data = webClient.DownloadString(webaddress);
 
             try
             {
+                var data = webClient.DownloadString(webaddress);
                 var data2 = Newtonsoft.Json.JsonConvert.DeserializeObject<Schema.SolutionSchema>(data); ;
                 return data2;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "GetSolutionSchema");
-                return new Schema.SolutionSchema();
+                return null;
             }
         }
 

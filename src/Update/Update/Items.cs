@@ -267,7 +267,7 @@ namespace Items
         public FileItem(string Name, string Folder)
         {
             this.Name = Name;
-            this._LocalPath = Program.SolutionPath + "\\" + Folder;
+            this._LocalPath = System.IO.Path.Combine(Program.SolutionPath, Folder);
             _RemoteUri = Program.RemoteRoot() + "/" + Folder + "/" + Name;
             _httpWebResponse = this.GetHttpWebResponse();
         }
@@ -362,7 +362,7 @@ namespace Items
 
                     return httpWebResponse.StatusCode == HttpStatusCode.OK;
                 else
-                    return true;
+                    return System.IO.File.Exists(_RemoteUri);
             }
         }
 

@@ -215,7 +215,7 @@ namespace Forms
 			if(res == DialogResult.OK)
 			{
 				var remote = Program.RemoteRoot() + "/" + registry;
-				var local = Program.SolutionPath + "\\" + registry;
+				var local = Path.Combine(Program.SolutionPath, registry);
 				//! download registry file
 				bool ok = WEB.WebSite.DownloadFile(remote, local);
 				if (!ok) return;
