@@ -103,7 +103,7 @@ namespace Items
             {
                 if (Program.UseHttp)
 
-                    return _httpWebResponse.StatusCode == HttpStatusCode.OK;
+                    return _httpWebResponse?.StatusCode == HttpStatusCode.OK;
                 else
                     return true;
             }
