@@ -80,7 +80,7 @@ public class RemoteTests : IDisposable
     [Fact]
     public async Task WebSite_CheckListsStates_CheckAndDownloadBringsThemUpToDate()
     {
-        WriteSchema("a.txt", "b.txt", "c.txt");
+        WriteSchema("a.txt", "b.txt", "c.txt", "missing.txt");
         int port = FreePort();
         using (Process site = Process.Start(new ProcessStartInfo("python3", $"\"{Stub("iis.py")}\" \"{Path.Combine(root, "remote")}\" {port}") { UseShellExecute = false }))
         {
@@ -92,11 +92,11 @@ public class RemoteTests : IDisposable
                 var updater = new Updater();
 
                 await updater.CheckAsync();
-                Assert.Equal(new[] { "nuovo", "da aggiornare", "OK" }, updater.FileItems.Select(f => f.Status));
+                Assert.Equal(new[] { "nuovo", "da aggiornare", "OK", "non trovato" }, updater.FileItems.Select(f => f.Status));
                 Assert.Equal("1 di 2", updater.FolderItems.Single().Status);
 
                 await updater.CheckAndDownloadAsync();
-                Assert.Equal(new[] { "OK", "OK", "OK" }, updater.FileItems.Select(f => f.Status));
+                Assert.Equal(new[] { "OK", "OK", "OK", "non trovato" }, updater.FileItems.Select(f => f.Status));
                 Assert.Equal("2 di 2", updater.FolderItems.Single().Status);
                 AssertUpToDate("a.txt", "b.txt", "c.txt", "bin/x.dll", "bin/y.dll");
             }

@@ -278,7 +278,15 @@ namespace Items
             {
                 WebRequest req = WebRequest.Create(_RemoteUri);
                 req.Method = "HEAD";
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+                HttpWebResponse resp;
+                try
+                {
+                    resp = (HttpWebResponse)req.GetResponse();
+                }
+                catch (WebException ex) when (ex.Response != null)
+                {
+                    resp = (HttpWebResponse)ex.Response;
+                }
                 resp.Close();
                 return resp;
             }
@@ -300,7 +308,7 @@ namespace Items
             {
                 if (Program.UseHttp)
                 {
-                    if (this.httpWebResponse == null)
+                    if (!this.RemoteExist)
                         return null;
                     else
                         return this.httpWebResponse.LastModified;
