@@ -127,7 +127,8 @@ public class Updater
             if (!item.IsSync && item.RemoteExist)
             {
                 CrossThread.RaiseEvent(Info, "Aggiornamento di: " + item.Name);
-                item.download();
+                var ok = item.download();
+                if (!ok) this.Error = true;
             }
         }
         #endregion

@@ -164,19 +164,21 @@ namespace Items
             }
         }
 
-        public void download()
+        public bool download()
         {
+            bool ret = true;
             if (!this.LocalExist)
             {
                 System.IO.Directory.CreateDirectory(this.LocalPathFolderName);
             }
             foreach (FileItem fi in this._FileItems)
             {
-                if (!fi.IsSync)
-                    fi.download();
+                if (!fi.IsSync && !fi.download())
+                    ret = false;
                  this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Status"));
             }
             this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Status"));
+            return ret;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
