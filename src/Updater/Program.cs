@@ -8,8 +8,7 @@ internal static class Program
     {
         get
         {
-            var path = Settings.Default.WebSite;
-            return path;
+            return Settings.Default.WebSite;
         }
     }
 
@@ -17,8 +16,7 @@ internal static class Program
     {
         get
         {
-            var path = Settings.Default.SharedFolder;
-            return path;
+            return Settings.Default.SharedFolder;
         }
 
         set
@@ -32,8 +30,7 @@ internal static class Program
     {
         get
         {
-            var usehttp = Settings.Default.UseHttp;
-            return usehttp;
+            return Settings.Default.UseHttp;
         }
 
         set

@@ -17,8 +17,7 @@ namespace WEB
             try
             {
                 var data = webClient.DownloadString(webaddress);
-                var data2 = Newtonsoft.Json.JsonConvert.DeserializeObject<Schema.SolutionSchema>(data); ;
-                return data2;
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<Schema.SolutionSchema>(data);
             }
             catch (Exception ex)
             {

@@ -29,8 +29,7 @@ namespace Controls
         public DataGridViewTextBoxColoredColumn() : base()
         {
          
-            DataGridViewCell cell = new DataGridViewTextBoxColoredCell();
-            this.CellTemplate = cell;
+            this.CellTemplate = new DataGridViewTextBoxColoredCell();
         }
     }
 

@@ -89,10 +89,7 @@ namespace Items
         {
             get
             {
-                string path = _LocalPath;
-                string file = this.Name;
-                string fullPath = System.IO.Path.Combine(path, file);
-                return fullPath;
+                return System.IO.Path.Combine(_LocalPath, this.Name);
             }
         }
 
@@ -357,10 +354,7 @@ namespace Items
         {
             get
             {
-                string path = _LocalPath;
-                string file = this.Name;
-                string fullPath = System.IO.Path.Combine(path, file);
-                return fullPath;
+                return System.IO.Path.Combine(_LocalPath, this.Name);
             }
         }
         [Browsable(false)]
@@ -435,7 +429,7 @@ namespace Items
         {
             string fileName = this.LocalPathFileName;
             this.AccessoNegato = false;
-            bool ret = WebSite.DownloadFile(this._RemoteUri, fileName, new DateTime?(RemoteModifiedTime.Value));
+            bool ret = WebSite.DownloadFile(this._RemoteUri, fileName, RemoteModifiedTime.Value);
             if (!ret)
                 this.AccessoNegato = true;
 
