@@ -16,9 +16,9 @@ namespace Controls
             if (fi != null)
                 cellStyle.BackColor = fi.getCellBackColor();
 
-            Items.FolderItem folders = this.DataGridView.Rows[rowIndex].DataBoundItem as Items.FolderItem;
-            if (folders != null)
-                cellStyle.BackColor = folders.getCellBackColor();
+            Items.FolderItem folder = this.DataGridView.Rows[rowIndex].DataBoundItem as Items.FolderItem;
+            if (folder != null)
+                cellStyle.BackColor = folder.getCellBackColor();
 
             cellStyle.SelectionBackColor = cellStyle.BackColor;
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);

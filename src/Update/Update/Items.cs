@@ -204,11 +204,11 @@ namespace Items
         {
             string regEx = string.Format("<A HREF=\"/{0}/{1}/.*\">(?<name>.*)</A>", Program.SolutionName, this.Name);
 
-            System.Text.RegularExpressions.MatchCollection file;
+            System.Text.RegularExpressions.MatchCollection matches;
             html = html.Replace("<br>", "\n");
-            file = System.Text.RegularExpressions.Regex.Matches(html, regEx);
+            matches = System.Text.RegularExpressions.Regex.Matches(html, regEx);
 
-            foreach (Match m in file)
+            foreach (Match m in matches)
             {
                 if (m.Success)
                 {
@@ -246,8 +246,8 @@ namespace Items
             {
                 if (this._httpWebResponse == null)
                 {
-                    string surse = string.Format("http://updates.example/repo/{0}", this.Name);
-                    WebRequest req = WebRequest.Create(surse);
+                    string source = string.Format("http://updates.example/repo/{0}", this.Name);
+                    WebRequest req = WebRequest.Create(source);
                     req.Method = "HEAD";
                     _httpWebResponse = (HttpWebResponse)req.GetResponse();
                     _httpWebResponse.Close();
